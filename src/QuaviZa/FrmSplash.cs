@@ -197,7 +197,7 @@ namespace QuaviZa
         {
             #region Setup file names
 
-            channelListfName = Program.ApplicationPath + "\\TV.list";
+            channelListfName = Program.ApplicationPath + "\\tv.list";
             recentListfName = Program.ApplicationPath + "\\recent.list";
             radioListfName = Program.ApplicationPath + "\\radio.list";
             favoritesfName = Program.ApplicationPath + "\\favorites.list";
