@@ -34,8 +34,26 @@ namespace AxWMPLib
 
     public class WMPSettings
     {
-        public bool mute;
-        public int volume;
+        private Control player;
+        private bool muted;
+        private int level;
+
+        internal WMPSettings(Control player)
+        {
+            this.player = player;
+        }
+
+        public bool mute
+        {
+            get { return muted; }
+            set { muted = value; player.Invalidate(); }
+        }
+
+        public int volume
+        {
+            get { return level; }
+            set { level = value; player.Invalidate(); }
+        }
     }
 
     public class WMPNetwork
@@ -63,10 +81,11 @@ namespace AxWMPLib
         private string url = "";
         private string playStatus = "";
         private bool full;
+        private bool stretch;
 
         public AxWindowsMediaPlayer()
         {
-            settings = new WMPSettings();
+            settings = new WMPSettings(this);
             network = new WMPNetwork();
             Ctlcontrols = new WMPControls(this);
             BackColor = Color.Black;
@@ -88,7 +107,11 @@ namespace AxWMPLib
 
         public WMPControls Ctlcontrols { get; private set; }
 
-        public bool stretchToFit { get; set; }
+        public bool stretchToFit
+        {
+            get { return stretch; }
+            set { stretch = value; Invalidate(); }
+        }
 
         public string status
         {
@@ -151,7 +174,7 @@ namespace AxWMPLib
         {
             base.OnPaint(e);
             string text = String.Format("{0}\n{1}\nvolume {2}{3}{4}{5}", url, playStatus, settings.volume,
-                settings.mute ? ", muted" : "", stretchToFit ? ", fit to screen" : "", full ? ", full screen" : "");
+                settings.mute ? ", muted" : "", stretch ? ", fit to screen" : "", full ? ", full screen" : "");
             using (Brush brush = new SolidBrush(ForeColor))
                 e.Graphics.DrawString(text, Font, brush, 10, 10);
         }
