@@ -70,9 +70,8 @@ namespace ChannelLibrary
         /// </summary>
         public static int GetStateImageIndex(XMLChannel channel)
         {
-            int plain = channel.Type == ChannelType.Radio ? 0 : 1;
             if (channel.Tag == null)
-                return plain;
+                return channel.Type == ChannelType.Radio ? 0 : 1;
             return (channel.Type == ChannelType.Radio ? 3 : 6) + (int)channel.Tag.TagState;
         }
 

@@ -6,7 +6,8 @@ using System.Xml.Serialization;
 namespace ChannelLibrary
 {
     /// <summary>
-    /// The states a channel can be tagged with; each has its own state icon.
+    /// The states a channel can be tagged with, in the order of their state icons (check, delete,
+    /// warning) in FrmMain's imgIcons.
     /// </summary>
     public enum TagState
     {

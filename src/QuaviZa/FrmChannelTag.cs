@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using ChannelLibrary;
 
@@ -15,27 +14,12 @@ namespace QuaviZa
 
         private XMLChannel channel;
 
-        private IContainer components;
         private RadioButton rbNone;
         private RadioButton rbWorks;
         private RadioButton rbBroken;
         private RadioButton rbWarning;
         private Button btnOK;
         private Button btnCancel;
-
-        #endregion
-
-        #region Destructor
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                    components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 

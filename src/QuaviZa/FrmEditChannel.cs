@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 using ChannelLibrary;
 
@@ -21,7 +20,6 @@ namespace QuaviZa
         private XMLChannel newChannel;
         private string newCountry = "";
 
-        private IContainer components;
         private Label lblName;
         private Label lblCountry;
         private Label lblURL;
@@ -32,20 +30,6 @@ namespace QuaviZa
         private ComboBox cmbMode;
         private Button btnOK;
         private Button btnCancel;
-
-        #endregion
-
-        #region Destructor
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                    components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 

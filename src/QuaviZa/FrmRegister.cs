@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace QuaviZa
@@ -10,23 +9,8 @@ namespace QuaviZa
     {
         #region member variables
 
-        private IContainer components;
         private Label lblExpired;
         private Button btnClose;
-
-        #endregion
-
-        #region Destructor
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                    components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
 
