@@ -201,13 +201,13 @@ namespace QuaviZa
         }
 
         /// <summary>
-        /// The mapping is inverted: an unchecked button mutes and a checked one unmutes. Indices 3
+        /// A checked button mutes and an unchecked one unmutes. Indices 3
         /// and 1 are the hover images, because the pointer is over the button when it changes. On
         /// MouseLeave, 3 becomes 2 and 1 becomes 0.
         /// </summary>
         private void btnMute_CheckedChanged(object sender, EventArgs e)
         {
-            if (!btnMute.Checked)
+            if (btnMute.Checked)
             {
                 MP.settings.mute = true;
                 btnMute.ImageIndex = 3;

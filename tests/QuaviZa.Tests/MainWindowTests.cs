@@ -93,9 +93,9 @@ namespace QuaviZa.Tests
             Helpers.Get<MACTrackBar>(main, "trakVolume").Value = 60;
             Assert.Equal(60, player.settings.volume);
             mute.Checked = true;
-            Assert.False(player.settings.mute);
-            mute.Checked = false;
             Assert.True(player.settings.mute);
+            mute.Checked = false;
+            Assert.False(player.settings.mute);
 
             Helpers.Call(main, "toolFitToScreen_Click", null, null);
             Assert.False(player.stretchToFit);
