@@ -47,9 +47,17 @@ namespace ChannelServer
                     byte[] head = Encoding.ASCII.GetBytes(String.Format(
                         "HTTP/1.1 {0}\r\nContent-Length: {1}\r\nContent-Type: application/octet-stream\r\nConnection: close\r\n\r\n",
                         found ? "200 OK" : "404 Not Found", body.Length));
-                    stream.Write(head, 0, head.Length);
-                    stream.Write(body, 0, body.Length);
-                    Console.WriteLine("{0} {1}", found ? 200 : 404, request.Length > 1 ? request[1] : "");
+                    try
+                    {
+                        stream.Write(head, 0, head.Length);
+                        stream.Write(body, 0, body.Length);
+                        Console.WriteLine("{0} {1}", found ? 200 : 404, request.Length > 1 ? request[1] : "");
+                    }
+                    catch (IOException)
+                    {
+                        // The client closed the connection early, as a cancelled download does.
+                        Console.WriteLine("closed early {0}", request.Length > 1 ? request[1] : "");
+                    }
                 }
             }
         }
