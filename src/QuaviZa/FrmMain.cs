@@ -493,9 +493,10 @@ namespace QuaviZa
         private void btnCancelUpdate_Click(object sender, EventArgs e)
         {
             // CancelAsync only raises CancellationPending. The worker stops when GetChannelUpdates
-            // checks for it, but the progress panel is hidden at once.
+            // checks for it, but the progress panel is hidden at once. The update button stays
+            // disabled until the worker reports its end, so no second run starts while it is busy.
             getUpdates.CancelAsync();
-            PrepareForDownload(false);
+            this.panUpdate.Visible = false;
         }
 
         /// <summary>
@@ -637,7 +638,7 @@ namespace QuaviZa
         /// <summary>
         /// A filter equal to strAll shows every channel whatever filterType is. Any other filter
         /// with an unknown filterType adds nothing. The list is hidden while filling and then
-        /// restored to its earlier visibility.
+        /// restored to its earlier visibility. A fill started during this one replaces it.
         /// </summary>
         private void AddChannelsToList(List<XMLChannel> sourceList, ListView destList , string filter, string filterType)
         {
@@ -648,12 +649,15 @@ namespace QuaviZa
 
             bool visible = destList.Visible;
             destList.Visible = false;
+            object fill = destList.Tag = new object();
 
             foreach (XMLChannel chan in sourceList)
             {
                 // DoEvents lets other UI events, including another call to this method, run in the
-                // middle of the loop.
+                // middle of the loop. Such a call marks the list with its own fill and fills it
+                // whole, so this older fill stops adding rows.
                 Application.DoEvents();
+                if (destList.Tag != fill) break;
 
                 if ((filter == strAll) || 
 					(filterType == "country" && chan.Country == filter) || 
@@ -819,6 +823,9 @@ namespace QuaviZa
                 FrmEditChannel frm = new FrmEditChannel(toolCounties.Items,x);
                 if (frm.ShowDialog() == DialogResult.OK)
                 { 
+                    // The channel as it was leaves the list it was shown from. It is found by
+                    // reference, as the dialog may have given it another channel's name.
+                    (crtList == lstChannels ? Program.ChannelList : Program.RadioList).RemoveAll(c => ReferenceEquals(c, x));
                     x = frm.NewChannel;
                     //stergem itemul din list
                     crtList.Items.RemoveAt(crtList.SelectedIndices[0]);
@@ -827,16 +834,13 @@ namespace QuaviZa
                     switch (x.Type)
                     { 
                         case ChannelType.TV:
-                            // Remove followed by Add moves the channel to the end of the list. The
-                            // new row goes into the view matching the channel's type, which may
-                            // not be crtList.
-                            Program.ChannelList.Remove(x);
+                            // Add puts the channel at the end of the list. The new row goes into
+                            // the view matching the channel's type, which may not be crtList.
                             Program.ChannelList.Add(x);
                             lstChannels.Items.Add(li);
                             Program.modChannelList = true;
                             break;
                         case ChannelType.Radio:
-                            Program.RadioList.Remove(x);
                             Program.RadioList.Add(x);
                             lstRadio.Items.Add(li);
                             Program.modRadioList = true;

@@ -33,12 +33,15 @@ namespace QuaviZa
                 // ignored, since a failed write surfaces there.
                 WriteChannelVersion("1");
             }
+            else
+                rkBase.Close();
             try
             {
                 rkBase = Registry.CurrentUser.OpenSubKey(baseReg);
                 // Throws NullReferenceException when the key or the channelVer value is missing,
                 // for example if creating the key failed; the catch turns that into false.
                 Program.CHANNEL_VER = rkBase.GetValue("channelVer").ToString();
+                rkBase.Close();
                 if (Program.CHANNEL_VER == "")
                 {
                     return false;
@@ -57,12 +60,13 @@ namespace QuaviZa
                 RegistryKey rkBase = Registry.CurrentUser.OpenSubKey(baseReg, RegistryKeyPermissionCheck.ReadWriteSubTree);
                 if (rkBase == null)
                 {
-                    // CreateSubKey's returned key is dropped and the key reopened with the same
+                    // CreateSubKey's returned key is closed and the key reopened with the same
                     // read-write check.
-                    Registry.CurrentUser.CreateSubKey(baseReg);
+                    Registry.CurrentUser.CreateSubKey(baseReg).Close();
                     rkBase = Registry.CurrentUser.OpenSubKey(baseReg, RegistryKeyPermissionCheck.ReadWriteSubTree);
                 }
                 rkBase.SetValue("channelVer", channelVer);
+                rkBase.Close();
             }
             catch
             {

@@ -85,6 +85,7 @@ namespace QuaviZa
                 return -2;
             }
 
+            FileStream fileStream = null;
             try
             {
                 int bufferSize = 32565;
@@ -93,7 +94,7 @@ namespace QuaviZa
 
                 Stream stream = m_Response.GetResponseStream();
 
-                FileStream fileStream = new FileStream(fileNameDown, System.IO.FileMode.Create);
+                fileStream = new FileStream(fileNameDown, System.IO.FileMode.Create);
                 byte[] buffer = new byte[bufferSize];
                 int sum = 0;
                 int bytes = 1;
@@ -115,6 +116,7 @@ namespace QuaviZa
                         fileStream.Close();
                         stream.Close();
                         File.Delete(fileNameDown);
+                        m_Response.Close();
                         return -4;
                     }
                     Thread.Sleep(10);
@@ -126,7 +128,8 @@ namespace QuaviZa
                 if (File.Exists(backupDir))
                     File.Delete(backupDir);
 
-                File.Move(fileName, backupDir);
+                if (File.Exists(fileName))
+                    File.Move(fileName, backupDir);
                 File.Move(fileNameDown, fileName);
                 File.Delete(fileNameDown);
 
@@ -136,6 +139,9 @@ namespace QuaviZa
             catch (Exception ex)
             {
                 WriteToLog.WriteError("WebUtils", "GetServerConfigInfo", "Read Response Error", ex);
+                if (fileStream != null)
+                    fileStream.Close();
+                m_Response.Close();
                 return -3;
             }
 

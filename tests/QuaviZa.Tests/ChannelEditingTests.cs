@@ -84,6 +84,18 @@ namespace QuaviZa.Tests
         }
 
         [Fact]
+        public void RenamingAChannelToAnotherOnesNameKeepsBoth()
+        {
+            FrmMain main = Helpers.MainWindow();
+            Helpers.Select(main, "lstChannels", 0);
+            FillEditDialog("TV B", "France", "http://tv.example.com/a");
+            Helpers.Call(main, "editChannelToolStripMenuItem_Click", null, null);
+
+            Assert.Equal(new[] { "http://tv.example.com/TVB", "http://tv.example.com/a" }, Program.ChannelList.Select(c => c.URL));
+            main.Dispose();
+        }
+
+        [Fact]
         public void ClearingATagRemovesIt()
         {
             FrmMain main = Helpers.MainWindow();

@@ -107,5 +107,14 @@ namespace QuaviZa.Tests
             Assert.Equal(oldRadio, File.ReadAllBytes(dir + "/radio.list"));
             Assert.NotEqual(File.ReadAllBytes(served + "/tv.list"), File.ReadAllBytes(dir + "/tv.list"));
         }
+
+        [Fact]
+        public void UpdateInstallsAListThatIsNotThereYet()
+        {
+            File.Delete(dir + "/tv.list");
+            BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true };
+            Assert.Equal(0, WebUtils.GetChannelUpdates(ChannelType.TV, worker));
+            Assert.Equal(File.ReadAllBytes(served + "/tv.list"), File.ReadAllBytes(dir + "/tv.list"));
+        }
     }
 }
