@@ -49,9 +49,9 @@ namespace TVOnDesktop
             }
 
 
+            HttpWebResponse response = null;
             try
             {
-                HttpWebResponse response;
                 Stream mystream;
 
                 String stringResponse;
@@ -67,6 +67,8 @@ namespace TVOnDesktop
             catch (Exception e)
             {
                 WriteToLog.WriteError("WebUtils", "GetServerConfigInfo", "Response Error", e);
+                if (response != null)
+                    response.Close();
                 return "err";
             }
 
@@ -118,13 +120,14 @@ namespace TVOnDesktop
                 return -2;
             }
 
+            FileStream fileSave = null;
             try
             {
                 int bufferSize = 4096;
                 int totalSize = int.Parse(response.GetResponseHeader("Content-Length"));
                 Stream mystream;
                 mystream = response.GetResponseStream();
-                FileStream fileSave = new FileStream(downloadTo, FileMode.Create);
+                fileSave = new FileStream(downloadTo, FileMode.Create);
                 Byte[] byteResponse = new byte[bufferSize];
                 int getSize = 0;
                 int readSize = 1;
@@ -139,6 +142,7 @@ namespace TVOnDesktop
                         fileSave.Close();
                         mystream.Close();
                         File.Delete(downloadTo);
+                        response.Close();
                         return -4;
                     }
                     Thread.Sleep(10);
@@ -154,6 +158,9 @@ namespace TVOnDesktop
             catch (Exception e)
             {
                 WriteToLog.WriteError("WebUtils", "GetServerConfigInfo", "Read Response Error", e);
+                if (fileSave != null)
+                    fileSave.Close();
+                response.Close();
                 return -3;
             }
 
