@@ -40,7 +40,8 @@ namespace ChannelServer
                     string[] request = (reader.ReadLine() ?? "").Split(' ');
                     while (!String.IsNullOrEmpty(reader.ReadLine())) { }
 
-                    string path = request.Length > 1 ? request[1].Split('?')[0] : "";
+                    string target = request.Length > 1 ? request[1] : "";
+                    string path = target.Split('?')[0];
                     string file = Path.Combine(folder, path.Substring(path.LastIndexOf('/') + 1));
                     bool found = file != folder && File.Exists(file);
                     byte[] body = found ? File.ReadAllBytes(file) : Encoding.ASCII.GetBytes("Not found");
@@ -51,12 +52,12 @@ namespace ChannelServer
                     {
                         stream.Write(head, 0, head.Length);
                         stream.Write(body, 0, body.Length);
-                        Console.WriteLine("{0} {1}", found ? 200 : 404, request.Length > 1 ? request[1] : "");
+                        Console.WriteLine("{0} {1}", found ? 200 : 404, target);
                     }
                     catch (IOException)
                     {
                         // The client closed the connection early, as a cancelled download does.
-                        Console.WriteLine("closed early {0}", request.Length > 1 ? request[1] : "");
+                        Console.WriteLine("closed early {0}", target);
                     }
                 }
             }
