@@ -73,7 +73,7 @@ namespace QuaviZa
             this.toolStripSupport = new System.Windows.Forms.ToolStripButton();
             this.panBottom = new System.Windows.Forms.Panel();
             this.btnMute = new System.Windows.Forms.CheckBox();
-            this.toolCounties = new System.Windows.Forms.ComboBox();
+            this.toolCountries = new System.Windows.Forms.ComboBox();
             this.trakVolume = new EConTech.Windows.MACUI.MACTrackBar();
             this.panUpdate = new System.Windows.Forms.Panel();
             this.btnCancelUpdate = new System.Windows.Forms.Button();
@@ -649,7 +649,7 @@ namespace QuaviZa
             this.panBottom.BackColor = System.Drawing.Color.LightSteelBlue;
             this.panBottom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panBottom.Controls.Add(this.btnMute);
-            this.panBottom.Controls.Add(this.toolCounties);
+            this.panBottom.Controls.Add(this.toolCountries);
             this.panBottom.Controls.Add(this.trakVolume);
             this.panBottom.Controls.Add(this.panUpdate);
             this.panBottom.Controls.Add(this.toolStatus);
@@ -679,15 +679,15 @@ namespace QuaviZa
             this.btnMute.MouseEnter += new System.EventHandler(this.controlBtn_MouseEnter);
             this.btnMute.MouseLeave += new System.EventHandler(this.controlBtn_MouseLeave);
             // 
-            // toolCounties
+            // toolCountries
             // 
-            this.toolCounties.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.toolCounties.FormattingEnabled = true;
-            this.toolCounties.Location = new System.Drawing.Point(41, 5);
-            this.toolCounties.Name = "toolCounties";
-            this.toolCounties.Size = new System.Drawing.Size(157, 21);
-            this.toolCounties.TabIndex = 14;
-            this.toolCounties.SelectedIndexChanged += new System.EventHandler(this.toolCountry_SelectedIndexChanged);
+            this.toolCountries.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.toolCountries.FormattingEnabled = true;
+            this.toolCountries.Location = new System.Drawing.Point(41, 5);
+            this.toolCountries.Name = "toolCountries";
+            this.toolCountries.Size = new System.Drawing.Size(157, 21);
+            this.toolCountries.TabIndex = 14;
+            this.toolCountries.SelectedIndexChanged += new System.EventHandler(this.toolCountry_SelectedIndexChanged);
             // 
             // trakVolume
             // 
@@ -871,7 +871,7 @@ namespace QuaviZa
         private System.Windows.Forms.Panel panBottom;
         private System.Windows.Forms.Label toolStatus;
         private EConTech.Windows.MACUI.MACTrackBar trakVolume;
-        private System.Windows.Forms.ComboBox toolCounties;
+        private System.Windows.Forms.ComboBox toolCountries;
         private System.Windows.Forms.ImageList imgIcons;
         private System.Windows.Forms.ToolStripButton toolAddToFavorites;
         private System.Windows.Forms.ContextMenuStrip mnuFavorites;

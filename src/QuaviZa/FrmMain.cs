@@ -23,7 +23,7 @@ namespace QuaviZa
         private string strConnecting = "Connecting to stream";
         private string strReady = "The channel is not broadcasting in this moment";
         private string strBuffering = "Buffering";
-        private string strDownlading = "Downloading... ";
+        private string strDownloading = "Downloading... ";
 
         #endregion
 
@@ -283,8 +283,8 @@ namespace QuaviZa
             // A direct call with a null sender does nothing. Only the TV and radio lists are
             // filtered by country.
             if (sender == null) return;
-            AddChannelsToList(Program.ChannelList, lstChannels, toolCounties.Text, "country");
-            AddChannelsToList(Program.RadioList, lstRadio, toolCounties.Text, "country");
+            AddChannelsToList(Program.ChannelList, lstChannels, toolCountries.Text, "country");
+            AddChannelsToList(Program.RadioList, lstRadio, toolCountries.Text, "country");
         }
 
         private void toolAddToFavorites_Click(object sender, EventArgs e)
@@ -325,7 +325,7 @@ namespace QuaviZa
         }
         #endregion
         #region Buttons events
-        private void cotntrolBtn_MouseDown(object sender, MouseEventArgs e)
+        private void controlBtn_MouseDown(object sender, MouseEventArgs e)
         {
             try 
             {
@@ -343,7 +343,7 @@ namespace QuaviZa
             catch { }
         }
 
-        private void cotntrolBtn_MouseUp(object sender, MouseEventArgs e)
+        private void controlBtn_MouseUp(object sender, MouseEventArgs e)
         {
             try 
             {
@@ -459,10 +459,10 @@ namespace QuaviZa
             if (this.txtUpdateProgress.InvokeRequired)
             {
                 StringDelegate d = new StringDelegate(UpdateTextBox);
-                this.Invoke(d, new object[] { strDownlading + e.ProgressPercentage.ToString() + "%" });
+                this.Invoke(d, new object[] { strDownloading + e.ProgressPercentage.ToString() + "%" });
             }
             else
-                UpdateTextBox(strDownlading + e.ProgressPercentage.ToString() + "%");
+                UpdateTextBox(strDownloading + e.ProgressPercentage.ToString() + "%");
         }
 
         private void getUpdates_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
@@ -471,7 +471,7 @@ namespace QuaviZa
             int result;
             // The worker changes this prefix, and ProgressChanged reads it, so the progress text
             // names the current phase.
-            strDownlading = "Downloading TV channels...";
+            strDownloading = "Downloading TV channels...";
             if ((result = WebUtils.GetChannelUpdates(ChannelType.TV, worker)) < 0)
             {
                 worker.ReportProgress(0, result);
@@ -479,7 +479,7 @@ namespace QuaviZa
             }
             // This resets the progress bar to 0 before the radio phase starts.
             worker.ReportProgress(0);
-            strDownlading = "Downloading Radio channels...";
+            strDownloading = "Downloading Radio channels...";
             if ((result = WebUtils.GetChannelUpdates(ChannelType.Radio, worker)) < 0)
             {
                 worker.ReportProgress(0, result);
@@ -675,9 +675,9 @@ namespace QuaviZa
         /// </summary>
         private void AddItemsToCombo()
         {
-            toolCounties.Items.Clear();
-            toolCounties.Items.Add(strAll);
-            toolCounties.Text = strAll;
+            toolCountries.Items.Clear();
+            toolCountries.Items.Add(strAll);
+            toolCountries.Text = strAll;
             List<string> factorisedCountries = new List<string>();
             foreach (XMLChannel chan in Program.ChannelList)
             {
@@ -690,7 +690,7 @@ namespace QuaviZa
                     factorisedCountries.Add(chan.Country);
             }
             factorisedCountries.Sort();
-            toolCounties.Items.AddRange(factorisedCountries.ToArray());
+            toolCountries.Items.AddRange(factorisedCountries.ToArray());
         }
 
         /// <summary>
@@ -757,9 +757,9 @@ namespace QuaviZa
         {
             FrmEditChannel frm = null;
             if (crtList == lstChannels)
-                frm = new FrmEditChannel(toolCounties.Items, ChannelType.TV);
+                frm = new FrmEditChannel(toolCountries.Items, ChannelType.TV);
             else if(crtList == lstRadio)
-                frm = new FrmEditChannel(toolCounties.Items, ChannelType.Radio);
+                frm = new FrmEditChannel(toolCountries.Items, ChannelType.Radio);
 
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -767,7 +767,7 @@ namespace QuaviZa
                 // An empty NewCountry means no new country. A new one is appended to the end of
                 // the combo, outside the sorted order.
                 if (frm.NewCountry != "")
-                    toolCounties.Items.Add(frm.NewCountry);
+                    toolCountries.Items.Add(frm.NewCountry);
 
                 ListViewItem item = newChan.ToListViewItem();
                 item.Tag = newChan;
@@ -820,7 +820,7 @@ namespace QuaviZa
             try
             {
                 XMLChannel x = (XMLChannel)crtList.SelectedItems[0].Tag;
-                FrmEditChannel frm = new FrmEditChannel(toolCounties.Items,x);
+                FrmEditChannel frm = new FrmEditChannel(toolCountries.Items,x);
                 if (frm.ShowDialog() == DialogResult.OK)
                 { 
                     // The channel as it was leaves the list it was shown from. It is found by

@@ -148,8 +148,8 @@ namespace QuaviZa
 
             // Create read TV Thread
             readTVThread = new BackgroundWorker();
-            readTVThread.DoWork += readThread_DoWork;
-            readTVThread.RunWorkerCompleted += readThread_RunWorkerCompleted;
+            readTVThread.DoWork += readTVThread_DoWork;
+            readTVThread.RunWorkerCompleted += readTVThread_RunWorkerCompleted;
             readTVThread.ProgressChanged += readThread_ProgressChanged;
             readTVThread.WorkerReportsProgress = true;
 
@@ -324,7 +324,7 @@ namespace QuaviZa
 
         #endregion
 
-        #region ReadTvTHread
+        #region ReadTvThread
 
         #region Process
 
@@ -342,7 +342,7 @@ namespace QuaviZa
 
         #region Complete handler
 
-        private void readThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void readTVThread_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // if we got an error then we'll go no further
             if (e.Error != null)
@@ -379,7 +379,7 @@ namespace QuaviZa
 
         #region Worker threads
 
-        private void readThread_DoWork(object sender, DoWorkEventArgs e)
+        private void readTVThread_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
             e.Result = ReadXMLFile(channelListfName, worker);

@@ -44,7 +44,7 @@ namespace QuaviZa.Tests
 
             FillEditDialog("TV C", "Italy", "http://tv.example.com/c");
             Helpers.Call(main, "addNewChannelToolStripMenuItem_Click", null, null);
-            Assert.Contains("Italy", Helpers.Get<ComboBox>(main, "toolCounties").Items.Cast<object>());
+            Assert.Contains("Italy", Helpers.Get<ComboBox>(main, "toolCountries").Items.Cast<object>());
             XMLChannel added = Program.ChannelList.Single(c => c.Name == "TV C");
             Assert.Equal(new object[] { "Italy", ChannelType.TV, ChannelPlayMode.player }, new object[] { added.Country, added.Type, added.Mode });
 

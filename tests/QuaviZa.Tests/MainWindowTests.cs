@@ -27,7 +27,7 @@ namespace QuaviZa.Tests
             Assert.True(tv.Visible);
             Assert.Equal(new[] { "TV A", "TV B" }, Names(tv));
             Assert.Equal(new[] { "France", "TV A" }, new[] { tv.Items[0].SubItems[0].Text, tv.Items[0].SubItems[1].Text });
-            Assert.Equal(new object[] { "(All countries)", "France", "Germany", "Spain" }, Helpers.Get<ComboBox>(main, "toolCounties").Items.Cast<object>());
+            Assert.Equal(new object[] { "(All countries)", "France", "Germany", "Spain" }, Helpers.Get<ComboBox>(main, "toolCountries").Items.Cast<object>());
             Assert.Equal("Channels are up to date", Helpers.Get<Label>(main, "toolStatus").Text);
 
             Helpers.Call(main, "toolRadioChannels_Click", null, null);
@@ -43,7 +43,7 @@ namespace QuaviZa.Tests
         public void CountryFilterNarrowsTheTvAndRadioLists()
         {
             FrmMain main = Helpers.MainWindow();
-            ComboBox countries = Helpers.Get<ComboBox>(main, "toolCounties");
+            ComboBox countries = Helpers.Get<ComboBox>(main, "toolCountries");
 
             countries.SelectedItem = "Germany";
             Assert.Equal(new[] { "TV B" }, Names(Helpers.Get<ListView>(main, "lstChannels")));
