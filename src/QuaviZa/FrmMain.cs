@@ -193,7 +193,7 @@ namespace QuaviZa
                 ListViewItem itm = lst.SelectedItems[0];
                 XMLChannel chan = itm.Tag as XMLChannel;
                 // The channel joins the recent list before it becomes crtChannel and is played.
-                AddToRecentList(itm.Tag as XMLChannel);
+                AddToRecentList(chan);
                 crtChannel = chan;
                 PlayCurrentChannel(chan);
             }
@@ -227,9 +227,9 @@ namespace QuaviZa
 
         private void MP_KeyUpEvent(object sender, AxWMPLib._WMPOCXEvents_KeyUpEvent e)
         {
-            // Key code 27 is Escape, which leaves full screen.
+            // Escape leaves full screen.
             if (MP.fullScreen)
-                if(e.nKeyCode == 27)
+                if(e.nKeyCode == (int)Keys.Escape)
                     MP.fullScreen = false;
         }
 

@@ -220,7 +220,7 @@ namespace QuaviZa
 
 
                 byte[] responseBuffer = new byte[m_Response.ContentLength];
-                int count = stream.Read(responseBuffer, 0, (int)m_Response.ContentLength);
+                stream.Read(responseBuffer, 0, (int)m_Response.ContentLength);
 
                 stream.Close();
 
@@ -247,8 +247,8 @@ namespace QuaviZa
             int serverV = GetServerChannelVersion();
             if (serverV == 0) return;
 
-            RegistryUtil.WriteChannelVersion(((int)serverV).ToString());
-            Program.CHANNEL_VER = ((int)serverV).ToString();
+            RegistryUtil.WriteChannelVersion(serverV.ToString());
+            Program.CHANNEL_VER = serverV.ToString();
         }
 
 

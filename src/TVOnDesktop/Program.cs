@@ -128,7 +128,6 @@ namespace TVOnDesktop
 
             //Set the current path this app is running in
             appPath = Path.GetDirectoryName(Application.ExecutablePath);
-            appPath = Path.GetDirectoryName(Application.ExecutablePath);
 
 
             //Create an open up the Splash Form

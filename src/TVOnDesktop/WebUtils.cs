@@ -58,7 +58,7 @@ namespace TVOnDesktop
                 Byte[] byteResponse = new byte[256];
                 response = (HttpWebResponse)webRequest.GetResponse();
                 mystream = response.GetResponseStream();
-                mystream.Read(byteResponse, 0, Math.Max(byteResponse.Length, 256));
+                mystream.Read(byteResponse, 0, byteResponse.Length);
                 mystream.Close();
                 stringResponse = System.Text.Encoding.ASCII.GetString(byteResponse);
 
